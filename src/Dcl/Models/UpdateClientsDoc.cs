@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SmartPark.Dcl.Models
+{
+    // NON-generated class used for serialization
+    [XmlRoot("UpdateClientDoc", Namespace = "https://www.aade.gr/myDATA/dcrudt/v1.0", IsNullable = false)]
+    public class UpdateClientsDoc
+    {
+        /// <summary>
+        /// Written as xsi:schemaLocation, pointing the schema namespace at the update XSD file
+        /// name.
+        /// </summary>
+        [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
+        public string XsiSchemaLocation { get; set; } =
+            "https://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
+
+        /// <summary>
+        /// The element namespace must match the root's, or the service sees updateClient in the
+        /// wrong namespace.
+        /// </summary>
+        [XmlElement("updateClient", Namespace = "https://www.aade.gr/myDATA/dcrudt/v1.0")]
+        public UpdateClientType UpdateClient { get; set; } = new UpdateClientType();
+    }
+}

@@ -11,6 +11,12 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class Line : Control
     {
+        public Line()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+            TabStop = false;
+        }
+
         public int Thickness { get; set; } = 1;
 
         protected override void OnPaint(PaintEventArgs e)

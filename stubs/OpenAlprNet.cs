@@ -1,10 +1,13 @@
 // Stand-in for openalprnet (the OpenALPR plate recognizer), which is not served here. It hands the
-// picture on to Debian's tesseract OCR: `tesseract <png> stdout --psm 7`, keeping letters and digits.
+// picture on to Debian's tesseract OCR: `tesseract <png> stdout --psm 7 tsv`, keeping the letters and
+// digits of the words read with a confidence of 60 or more (tesseract reads noise out of a blank picture
+// with confidence near 0).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -39,7 +42,7 @@ namespace openalprnet
         {
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
             image.Save(file, ImageFormat.Png);
-            var start = new ProcessStartInfo("tesseract", $"\"{file}\" stdout --psm 7")
+            var start = new ProcessStartInfo("tesseract", $"\"{file}\" stdout --psm 7 tsv")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -53,7 +56,11 @@ namespace openalprnet
             }
             File.Delete(file);
 
-            var plate = new string(text.Where(char.IsLetterOrDigit).ToArray()).ToUpperInvariant();
+            // tsv columns: level ... conf text; word rows are level 5
+            var words = text.Split('\n').Select(l => l.Split('\t'))
+                .Where(c => c.Length == 12 && c[0] == "5" && double.TryParse(c[10], NumberStyles.Float, CultureInfo.InvariantCulture, out var conf) && conf >= 60)
+                .Select(c => c[11]);
+            var plate = new string(string.Concat(words).Where(char.IsLetterOrDigit).ToArray()).ToUpperInvariant();
             var results = new AlprResultsNet();
             if (plate.Length > 0)
                 results.Plates.Add(new AlprPlateResultNet { BestPlate = new AlprPlateNet { Characters = plate } });

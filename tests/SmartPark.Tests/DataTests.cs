@@ -27,6 +27,11 @@ namespace SmartPark.Tests
 
                 Assert.Equal(9123, Settings.Load().TcpPort);
                 Assert.Contains("Database=OtherDb;", Settings.ConnectionString);
+
+                // an unreadable file gives the defaults
+                File.WriteAllText(file, "{ not json");
+                Assert.Equal(8091, Settings.Load().TcpPort);
+                Assert.Equal("SmarkPark", Settings.Load().Database);
             }
             finally
             {

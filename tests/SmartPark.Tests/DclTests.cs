@@ -69,6 +69,21 @@ namespace SmartPark.Tests
 
             Assert.False(result.IsBusinessSuccess);
             Assert.Equal(new[] { ("201", "bad plate") }, result.BusinessErrors);
+
+            // a reply that is no ResponseDoc leaves no payload and no success
+            var refused = Client(new Register { Reply = path => "Access denied" }).CancelClientAsync(5).Result;
+            Assert.Null(refused.Payload);
+            Assert.False(refused.IsBusinessSuccess);
+            Assert.Equal("Access denied", refused.RawXml);
+        }
+
+        [Fact]
+        public void Client_RequiresAddressUserAndKey()
+        {
+            Assert.Throws<ArgumentNullException>(() => new DclApiClient(null));
+            Assert.Throws<ArgumentException>(() => new DclApiClient(new DclOptions { AadeUserId = "user", SubscriptionKey = "key" }));
+            Assert.Throws<ArgumentException>(() => new DclApiClient(new DclOptions { BaseUrl = "http://127.0.0.1:1", SubscriptionKey = "key" }));
+            Assert.Throws<ArgumentException>(() => new DclApiClient(new DclOptions { BaseUrl = "http://127.0.0.1:1", AadeUserId = "user" }));
         }
 
         [Fact]
@@ -80,6 +95,11 @@ namespace SmartPark.Tests
             flow.Step1_SendClientAsync(state, "IKA1234", "GR").Wait();
 
             Assert.Throws<Exception>(() => flow.Step4_CorrelateWithFimAsync(state).GetAwaiter().GetResult());
+            state.ExitUpdateOk = true;
+            state.FimAa = 0;
+            Assert.Throws<Exception>(() => flow.Step4_CorrelateWithFimAsync(state).GetAwaiter().GetResult());
+            Assert.Single(register.Requests);
+            Assert.Throws<Exception>(() => flow.Step2_ServiceUpdateAsync(new ParkingDclState(), ProvidedServiceCategory.Other).GetAwaiter().GetResult());
 
             register.Reply = path => Failed;
             Assert.Throws<Exception>(() => flow.Step2_ServiceUpdateAsync(state, ProvidedServiceCategory.Other).GetAwaiter().GetResult());

@@ -40,6 +40,23 @@ namespace SmartPark.Tests
         }
 
         [Fact]
+        public void Login_ToSwitchUser_OnlyClosesWithOK()
+        {
+            TestDb.Reset();
+            Ui.Run(() =>
+            {
+                var login = new frmLogin(true);
+                login.Show();
+                Ui.Find<TextBox>(login, "txtUsername").Text = "admin";
+                Ui.Find<TextBox>(login, "txtPassword").Text = "admin";
+                Ui.Find<Button>(login, "btnLogin").PerformClick();
+
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Empty(Application.OpenForms.OfType<frmMain>());
+            });
+        }
+
+        [Fact]
         public void Login_RefusesEmptyWrongAndInactive()
         {
             TestDb.Reset();

@@ -77,6 +77,12 @@ namespace SmartPark.Tests
 
             for (int i = 0; i < 50 && received == null; i++) Thread.Sleep(100);
             Assert.Equal(("42", "IKA1234", "7"), (received.ParkingLotId, received.Plate, received.LogID));
+
+            // a body without the separator still answers OK, with empty values
+            received = null;
+            Assert.Equal("OK", Send(port, "parking", "42"));
+            for (int i = 0; i < 50 && received == null; i++) Thread.Sleep(100);
+            Assert.Equal(("", "", ""), (received.ParkingLotId, received.Plate, received.LogID));
         }
 
         static string Picture(string Text)

@@ -40,6 +40,9 @@ namespace SmartPark.Tests
             Assert.Equal("004", dollars.status);
             Assert.Equal("Μη υποστηριζόμενο νόμισμα", dollars.status.GetStatusMessage(EftPosType.Mellon));
 
+            Assert.Equal("Άγνωστος κωδικός σφάλματος", "999".GetStatusMessage(EftPosType.Mellon));
+            Assert.Null(EftPosFactory.CreateEftPos("127.0.0.1", 820, (EftPosType)9, LogLevel.Debug));
+
             Assert.True(pos.CheckHealth("ping 42"));
             Assert.Throws<ArgumentNullException>(() => pos.CheckHealth(""));
         }

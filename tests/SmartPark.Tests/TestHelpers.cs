@@ -67,14 +67,18 @@ namespace SmartPark.Tests
 
     static class Ui
     {
+        static Exception _dialogError;
+
         /// <summary>Runs the body on its own STA thread, as the program's UI thread.</summary>
         public static void Run(Action Body)
         {
             Exception error = null;
+            _dialogError = null;
             var thread = new Thread(() => { try { Body(); } catch (Exception ex) { error = ex; } });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            error = _dialogError ?? error;
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -92,7 +96,9 @@ namespace SmartPark.Tests
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
-                Act(form);
+                // a failure inside the modal loop closes the dialog and fails the test afterwards
+                try { Act(form); }
+                catch (Exception ex) { _dialogError = ex; form.Close(); }
             };
             timer.Start();
         }

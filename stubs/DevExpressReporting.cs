@@ -19,9 +19,7 @@ namespace DevExpress.Utils
 {
     public struct PointFloat
     {
-        public PointFloat(float x, float y) { X = x; Y = y; }
-        public float X { get; }
-        public float Y { get; }
+        public PointFloat(float x, float y) { }
     }
 }
 
@@ -31,15 +29,7 @@ namespace DevExpress.XtraPrinting
 
     public struct PaddingInfo
     {
-        public PaddingInfo(int left, int right, int top, int bottom, float dpi)
-        {
-            Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
-        }
-        public int Left { get; }
-        public int Right { get; }
-        public int Top { get; }
-        public int Bottom { get; }
-        public float Dpi { get; }
+        public PaddingInfo(int left, int right, int top, int bottom, float dpi) { }
     }
 }
 
@@ -216,10 +206,8 @@ namespace DevExpress.XtraReports.UI
     {
         public XRBinding(string propertyName, object dataSource, string dataMember)
         {
-            PropertyName = propertyName;
             DataMember = dataMember;
         }
-        public string PropertyName { get; }
         public string DataMember { get; }
     }
 

@@ -106,12 +106,6 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class GridRowDoubleClickEventArgs : EventArgs
     {
-        public GridRowDoubleClickEventArgs(GridRow row)
-        {
-            GridRow = row;
-        }
-
-        public GridRow GridRow { get; }
     }
 
     public class SuperGridControl : Control
@@ -132,7 +126,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             _view.CellDoubleClick += (s, e) =>
             {
                 if (e.RowIndex >= 0)
-                    RowDoubleClick?.Invoke(this, new GridRowDoubleClickEventArgs(new GridRow { FullIndex = e.RowIndex }));
+                    RowDoubleClick?.Invoke(this, new GridRowDoubleClickEventArgs());
             };
             Controls.Add(_view);
         }

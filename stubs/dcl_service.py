@@ -72,26 +72,14 @@ def send_client(client):
     return result
 
 
-def update_client(update):
-    initial = number(update, "initialDclId")
-    if not known(initial):
-        return unknown(initial)
-    result = success("updatedClientDclID")
-    unique = ET.SubElement(update, "updateUniqueId")
-    unique.text = str(result[2])
-    update[:] = sorted(update, key=lambda e: UPDATE_ORDER.index(e.tag) if e.tag in UPDATE_ORDER else 99)
-    updates[result[2]] = update
-    return result
-
-
-def correlate(correlation):
-    correlated = number(correlation, "correlatedDCLids")
-    if not known(correlated):
-        return unknown(correlated)
-    result = success("clientCorrelationID")
-    correlation.insert(0, ET.Element("correlateId"))
-    correlation[0].text = str(result[2])
-    correlations[result[2]] = correlation
+def linked(element, link, field, id_tag, store):
+    """An update or correlation of a known client: stored under a new id, written into id_tag."""
+    linked_id = number(element, link)
+    if not known(linked_id):
+        return unknown(linked_id)
+    result = success(field)
+    ET.SubElement(element, id_tag).text = str(result[2])
+    store[result[2]] = element
     return result
 
 
@@ -109,7 +97,7 @@ def requested_doc(low, high):
     for update in inside(updates):
         # the update's elements stand in the update namespace, as UpdateClientType reads them
         element = ET.SubElement(doc, "updateClient")
-        for child in update:
+        for child in sorted(update, key=lambda e: UPDATE_ORDER.index(e.tag) if e.tag in UPDATE_ORDER else 99):
             ET.SubElement(element, f"{{{DCRUDT}}}{child.tag}").text = child.text
     doc.extend(inside(correlations))
     return doc
@@ -144,9 +132,11 @@ class Handler(BaseHTTPRequestHandler):
             if name == "SendClient":
                 return self.reply(200, response_doc([send_client(e) for e in doc.findall("newDigitalClient")]))
             if name == "UpdateClient":
-                return self.reply(200, response_doc([update_client(e) for e in doc.findall("updateClient")]))
+                return self.reply(200, response_doc([linked(e, "initialDclId", "updatedClientDclID", "updateUniqueId", updates)
+                                                 for e in doc.findall("updateClient")]))
             if name == "ClientCorrelations":
-                return self.reply(200, response_doc([correlate(e) for e in doc.findall("clientCorrelation")]))
+                return self.reply(200, response_doc([linked(e, "correlatedDCLids", "clientCorrelationID", "correlateId", correlations)
+                                                 for e in doc.findall("clientCorrelation")]))
         self.reply(404)
 
     def do_GET(self):

@@ -234,10 +234,10 @@ namespace DevExpress.XtraReports.UI
         public void BeginInit() { }
         public void EndInit() { }
 
-        internal void SubmitParameters() => OnParametersRequestSubmit(new ParametersRequestEventArgs());
-
+        /// <summary>When RequestParameters is true, first submits the parameters as they stand.</summary>
         internal string RenderText()
         {
+            if (RequestParameters) OnParametersRequestSubmit(new ParametersRequestEventArgs());
             var text = new StringBuilder();
             foreach (var parameter in Parameters)
                 text.AppendLine($"{(string.IsNullOrEmpty(parameter.Description) ? parameter.Name : parameter.Description)}: {parameter.Value}");
@@ -275,7 +275,6 @@ namespace DevExpress.XtraReports.UI
 
         public void Print(string printerName)
         {
-            if (_report.RequestParameters) _report.SubmitParameters();
             var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "prints");
             Directory.CreateDirectory(folder);
             var file = Path.Combine(folder, $"{_report.GetType().Name}-{DateTime.Now:yyyyMMdd-HHmmss-fff}-{Guid.NewGuid().ToString("N").Substring(0, 6)}.txt");
@@ -312,7 +311,6 @@ namespace DevExpress.XtraReports.UI
                     {
                         foreach (var pair in inputs)
                             pair.Key.Value = pair.Value is DateTimePicker picker ? (object)picker.Value : pair.Value.Text;
-                        _report.SubmitParameters();
                         output.Text = _report.RenderText();
                     };
                     panel.Controls.Add(submit);

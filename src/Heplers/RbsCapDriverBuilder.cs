@@ -1,3 +1,4 @@
+using SmartPark.Models;
 using System.Globalization;
 using System.Text;
 
@@ -25,7 +26,7 @@ namespace SmartPark.Heplers
             sb.AppendLine(string.Format("SL/{0}//{1}/{2}/{3}/{4:0}", r.Description, qty, price, r.DepartmentID, r.VatPercentange));
 
             // CR/No Greek text/ 0 for Cash, 1 for bank/Greek text(Cash, Bank, Card)\n
-            sb.AppendLine(string.Format("CR/{0}/0/{1}", r.PaymentID, paymentWord));
+            sb.AppendLine(string.Format("CR/{0}/{1}/{2}", r.PaymentID, r.PaymentType == PaymentType.Cash ? 0 : 1, paymentWord));
             return sb.ToString();
         }
     }

@@ -1,3 +1,4 @@
+using SmartPark.Models;
 using System;
 
 namespace SmartPark.Heplers
@@ -14,6 +15,10 @@ namespace SmartPark.Heplers
         public string Description { get; set; }
         public decimal VatPercentange { get; set; }
         public int PaymentID { get; set; }
+        /// <summary>
+        /// Cash or card: the payment line's 0 for cash, 1 for bank.
+        /// </summary>
+        public PaymentType PaymentType { get; set; }
         public decimal PaymentAmount { get; set; }
         public DateTime ImportTime { get; set; }
         public DateTime ExportTime { get; set; }

@@ -42,9 +42,10 @@ namespace SmartPark.Services
 
                 while (Listening)
                 {
+                    TcpClient client = null;
                     try
                     {
-                        TcpClient client = _tcpListener.AcceptTcpClient();
+                        client = _tcpListener.AcceptTcpClient();
 
                         //Receive Message Type (image/parking)
                         Byte[] MesType = new Byte[500];
@@ -89,8 +90,8 @@ namespace SmartPark.Services
                         switch (messageType)
                         {
                             case "image":
+                                using (Bitmap image = Base64StringToBitmap(Encoding.Default.GetString(imageData)))
                                 {
-                                    Bitmap image = Base64StringToBitmap(Encoding.Default.GetString(imageData));
                                     AlprResultsNet result = _recogniseService.Recognize(image);
 
                                     if (result.Plates.Count > 0)
@@ -139,6 +140,11 @@ namespace SmartPark.Services
                     {
                         Console.Write(ex.Message);
                     }
+                    finally
+                    {
+                        // one message per connection: the reply is sent, so the connection ends
+                        client?.Close();
+                    }
                 }
             });
         }
@@ -164,13 +170,16 @@ namespace SmartPark.Services
                 Byte[] bitmapData = Convert.FromBase64String(base64String);
                 System.IO.MemoryStream streamBitmap = new System.IO.MemoryStream(bitmapData);
                 streamBitmap.Position = 0;
-                image = (Bitmap)Bitmap.FromStream((System.IO.Stream)streamBitmap);
+                // a copy, since a bitmap read from a stream needs that stream open for as long as it lives
+                using (Image streamImage = Bitmap.FromStream((System.IO.Stream)streamBitmap))
+                    image = new Bitmap(streamImage);
                 streamBitmap.Close();
                 streamBitmap = null;
                 bitmapData = null;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new FormatException("The image data is not a base64 picture: " + ex.Message, ex);
             }
 
             return image;

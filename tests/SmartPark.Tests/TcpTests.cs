@@ -45,7 +45,10 @@ namespace SmartPark.Tests
                 client.Client.Send(bytes);
                 client.Client.ReceiveTimeout = 30000;
                 var answer = new byte[1000];
-                return Encoding.UTF8.GetString(answer, 0, client.Client.Receive(answer));
+                var text = Encoding.UTF8.GetString(answer, 0, client.Client.Receive(answer));
+                // the server ends the connection after its answer
+                Assert.Equal(0, client.Client.Receive(answer));
+                return text;
             }
         }
 
@@ -63,6 +66,10 @@ namespace SmartPark.Tests
 
             Assert.Equal(new[] { "IKA1234", "ZZH5678" }, lots.Select(a => a.PlateNumber));
             Assert.Equal(new[] { 0m, 12.5m }, lots.Select(a => a.TotalAmount));
+
+            // a busy shift's list is longer than what arrives at once
+            for (int i = 0; i < 2500; i++) TestDb.Add("BUSY" + i, ParkingLotState.Opened);
+            Assert.Equal(2502, new ClientTcp("127.0.0.1", port).GetParkingLots().Count);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using SmartPark.Heplers;
+using SmartPark.Models;
 using SmartPark.Services.EftPos;
 using System;
 using System.Globalization;
@@ -19,10 +20,16 @@ namespace SmartPark.Tests
             Assert.Equal("00", sale.procCode);
             Assert.Equal("Επιτυχής συναλλαγή", sale.procCode.GetResponseMessage(EftPosType.Cardlink));
             Assert.Equal(6, sale.authCode.Trim().Length);
+            Assert.Equal("000", sale.status);
+            Assert.NotEqual("000000", sale.RRN);
+
+            pos.Initialize();
+            var declined = pos.Sale(new SaleRequest { amount = "23.50" });
+            Assert.Equal(("UN", "UN"), (declined.procCode, declined.status));
 
             // each sale releases the terminal; a sale without a new Initialize does not reach it
             var again = pos.Sale(new SaleRequest { amount = "1250" });
-            Assert.Equal("10", again.procCode);
+            Assert.Equal(("10", "10"), (again.procCode, again.status));
             Assert.Equal("Απέτυχε η επικοινωνία με το τερματικό", again.procCode.GetResponseMessage(EftPosType.Cardlink));
         }
 
@@ -62,8 +69,12 @@ namespace SmartPark.Tests
                 VatPercentange = 24.00m,
                 PaymentID = 1
             };
-            string lines = null;
-            var thread = new Thread(() => lines = RbsCapDriverBuilder.Build(receipt, "ΜΕΤΡΗΤΑ"));
+            string lines = null, card = null;
+            var thread = new Thread(() =>
+            {
+                lines = RbsCapDriverBuilder.Build(receipt, "ΜΕΤΡΗΤΑ");
+                card = RbsCapDriverBuilder.Build(new ReceiptHelper { PaymentID = 5, PaymentType = PaymentType.Card }, "ΚΑΡΤΑ");
+            });
             thread.CurrentCulture = new CultureInfo("el-GR");
             thread.Start();
             thread.Join();
@@ -71,6 +82,7 @@ namespace SmartPark.Tests
             Assert.Equal("HL/ΠΙΝΑΚΙΔΑ IKA1234/ΕΙΣΟΔΟΣ 14/12/2026 09:05/ΕΞΟΔΟΣ 14/12/2026 11:30" + Environment.NewLine +
                          "SL/ΠΑΡΟΧΗ ΥΠΗΡΕΣΙΩΝ//1.000/12.50/1/24" + Environment.NewLine +
                          "CR/1/0/ΜΕΤΡΗΤΑ" + Environment.NewLine, lines);
+            Assert.EndsWith("CR/5/1/ΚΑΡΤΑ" + Environment.NewLine, card);
         }
     }
 }

@@ -190,8 +190,7 @@ namespace SmartPark.Services.EftPos
         private void generateUniquId()
         {
             DateTime dateTime = DateTime.Now;
-            int miliseconds = dateTime.Millisecond;
-            var strMili = miliseconds.ToString();
+            var strMili = dateTime.ToString("yyyyMMddHHmmssfff", System.Globalization.CultureInfo.InvariantCulture);
             uniqueTxnId = new StringBuilder(' '.ToString().PadRight(32 - strMili.Length, ' '));
             uniqueTxnId.Append(strMili);
         }
@@ -283,16 +282,17 @@ namespace SmartPark.Services.EftPos
             SaleResponse response = new SaleResponse
             {
                 amount = amount?.ToString() ?? string.Empty,
-                amountFinal = amount?.ToString() ?? string.Empty,
+                amountFinal = amountResp?.ToString() ?? string.Empty,
                 authCode = authCodeResp?.ToString() ?? string.Empty,
                 bankId = bankId?.ToString() ?? string.Empty,
-                PAN = pan?.ToString() ?? string.Empty,
+                PAN = accNumResp?.ToString() ?? string.Empty,
                 STAN = sessionIdResp?.ToString() ?? string.Empty,
                 batchNo = batchNumResp?.ToString() ?? string.Empty,
                 cardType = cardTypeResp?.ToString() ?? string.Empty,
-                RRN = sessionId?.ToString() ?? string.Empty,
+                RRN = refNumResp?.ToString() ?? string.Empty,
                 sessionNo = sessionIdResp?.ToString() ?? string.Empty,
-                status = "000",
+                // "000" only for an approved sale; "10" when the terminal was not reached, else its response code
+                status = (!successful) ? "10" : (respCodeResp?.ToString() == "00") ? "000" : respCodeResp?.ToString() ?? string.Empty,
                 TID = eftTidResp?.ToString() ?? string.Empty,
                 timestamp = DateTime.Now.ToString(),
                 procCode = (successful) ? respCodeResp?.ToString() ?? string.Empty : "10"

@@ -102,16 +102,15 @@ namespace SmartPark
         public bool CloseAddDay { get; set; } = true;
         public CashRegisterType CashRegisterType { get; set; } = CashRegisterType.Sarema;
 
+        /// <summary>
+        /// A file that can't be written throws, so the caller knows the settings were not saved.
+        /// </summary>
         public void Save()
         {
-            try
-            {
-                var SettSer = new JavaScriptSerializer();
-                var json = SettSer.Serialize(this);
+            var SettSer = new JavaScriptSerializer();
+            var json = SettSer.Serialize(this);
 
-                System.IO.File.WriteAllText($@"{Application.StartupPath}\Settings.json", json);
-            }
-            catch { }
+            System.IO.File.WriteAllText($@"{Application.StartupPath}\Settings.json", json);
         }
 
 

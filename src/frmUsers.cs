@@ -42,9 +42,9 @@ namespace SmartPark
         private void btnNewUser_Click(object sender, EventArgs e)
         {
             // add a new User and refresh the list
-            frmUser frm = new frmUser(_dbService);
-            if (frm.ShowDialog() == DialogResult.OK)
-                PopulateUsers();
+            using (frmUser frm = new frmUser(_dbService))
+                if (frm.ShowDialog() == DialogResult.OK)
+                    PopulateUsers();
         }
 
         private void btnChangeUser_Click(object sender, EventArgs e)
@@ -56,9 +56,9 @@ namespace SmartPark
                 return;
             }
 
-            frmUser frm = new frmUser(_dbService, user);
-            if (frm.ShowDialog() == DialogResult.OK)
-                PopulateUsers();
+            using (frmUser frm = new frmUser(_dbService, user))
+                if (frm.ShowDialog() == DialogResult.OK)
+                    PopulateUsers();
         }
 
         private void usersGridControl_RowDoubleClick(object sender, DevComponents.DotNetBar.SuperGrid.GridRowDoubleClickEventArgs e)

@@ -12,7 +12,7 @@ import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
 
-DCRUDT = "https://www.aade.gr/myDATA/dcrudt/v1.0"
+DCRUDT = "http://www.aade.gr/myDATA/dcrudt/v1.0"
 # the element order of UpdateClientType (its Order values)
 UPDATE_ORDER = ["initialDclId", "clientServiceType", "entryCompletion", "providedServiceCategory", "invoiceKind",
                 "updateUniqueId", "providedServiceCategoryOther", "serviceStartDateTime", "serviceEndDateTime",

@@ -33,6 +33,8 @@ namespace SmartPark.Dcl
             // create a second record.
             if (state.SendOk && state.DclId.HasValue) return;
 
+            // A plate of another country than Greece is sent as a foreign registration number.
+            bool foreign = !string.IsNullOrEmpty(plateCountry) && !plateCountry.Equals("GR", StringComparison.OrdinalIgnoreCase);
             var doc = new NewDigitalClientDoc
             {
                 NewDigitalClient = new NewDigitalClientType
@@ -45,7 +47,8 @@ namespace SmartPark.Dcl
                     {
                         ParkingCarWash = new ParkingCarWashType
                         {
-                            vehicleRegistrationNumber = plate,
+                            vehicleRegistrationNumber = foreign ? null : plate,
+                            foreignVehicleRegistrationNumber = foreign ? plate : null,
                         }
                     }
                 }

@@ -16,8 +16,8 @@ namespace SmartPark.Heplers
     public class ReportsHelper
     {
         /// <summary>
-        /// Fire-and-forget: the task is started and never awaited, so exceptions from the query or
-        /// the printer are not seen by the caller.
+        /// Fire-and-forget: the task is started and never awaited; an exception from the query or
+        /// the printer goes to the crash report.
         /// </summary>
         public static void PrintXReport(DbService DbService, Settings Settings)
         {
@@ -102,6 +102,7 @@ namespace SmartPark.Heplers
                 printTool.PrinterSettings.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 printTool.Print(Settings.CouponPrinterName);
             });
+            taskCheck.ContinueWith(t => Program.ReportCrash(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
         }
 
 
@@ -171,6 +172,7 @@ namespace SmartPark.Heplers
                 printTool.PrinterSettings.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 printTool.Print(Settings.CouponPrinterName);
             });
+            taskCheck.ContinueWith(t => Program.ReportCrash(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -223,6 +225,7 @@ namespace SmartPark.Heplers
                 printTool.PrinterSettings.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 printTool.Print(Settings.CouponPrinterName);
             });
+            taskCheck.ContinueWith(t => Program.ReportCrash(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
         }
     }
 }

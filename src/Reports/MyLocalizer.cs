@@ -186,7 +186,7 @@ namespace SmartPark.Reports
                 case PreviewStringId.Cmd_FileWatermark:
                     return "Υδατογράφημα";
                 case PreviewStringId.Cmd_ZoomOut:
-                    return "Μεγένθυση";
+                    return "Σμίκρυνση";
                 case PreviewStringId.Msg_ExecutingOperation:
                     return "Παρακαλώ Περιμένετε";
                 case PreviewStringId.Text_Image:

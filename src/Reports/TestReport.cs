@@ -43,10 +43,11 @@ namespace SmartPark.Reports
         {
             var fromDate = Convert.ToDateTime(this.FromDate.Value);
             var toDate = Convert.ToDateTime(this.ToDate.Value);
-            var firstZ = _dbService.ParkingLots.Where(a => a.ZNumber != 0).Where(a => a.ImportTime >= fromDate).Where(a => a.Mod == false).FirstOrDefault().ZNumber;
-            var lastZ = _dbService.ParkingLots.Where(a => a.ZNumber != 0).Where(a => a.ImportTime <= toDate).Where(a => a.Mod == false).OrderByDescending(a => a.ID).FirstOrDefault().ZNumber;
+            var firstZ = _dbService.ParkingLots.Where(a => a.ZNumber != 0).Where(a => a.ImportTime >= fromDate).Where(a => a.Mod == false).OrderBy(a => a.ID).FirstOrDefault()?.ZNumber;
+            var lastZ = _dbService.ParkingLots.Where(a => a.ZNumber != 0).Where(a => a.ImportTime <= toDate).Where(a => a.Mod == false).OrderByDescending(a => a.ID).FirstOrDefault()?.ZNumber;
             // Both bounds are inclusive and amended (Mod) rows are left out. With firstZ 12 and
-            // lastZ 15, every unamended record with Z 12, 13, 14 or 15 is listed.
+            // lastZ 15, every unamended record with Z 12, 13, 14 or 15 is listed; without a bound
+            // no record is.
             this.DataSource = _dbService.ParkingLots.Where(a => a.ZNumber >= firstZ && a.ZNumber <= lastZ && a.Mod == false).ToList();
             base.OnParametersRequestSubmit(e);
 

@@ -32,9 +32,15 @@ namespace SmartPark.Tests
                 File.WriteAllText(file, "{ not json");
                 Assert.Equal(8091, Settings.Load().TcpPort);
                 Assert.Equal("SmarkPark", Settings.Load().Database);
+
+                // a file that can't be written is no quiet success
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                Assert.ThrowsAny<Exception>(() => settings.Save());
             }
             finally
             {
+                if (Directory.Exists(file)) Directory.Delete(file);
                 File.WriteAllText(file, original);
             }
         }

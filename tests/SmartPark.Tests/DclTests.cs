@@ -18,11 +18,13 @@ namespace SmartPark.Tests
         class Register : HttpMessageHandler
         {
             public List<HttpRequestMessage> Requests { get; } = new List<HttpRequestMessage>();
+            public List<string> Bodies { get; } = new List<string>();
             public Func<string, string> Reply { get; set; }
 
             protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {
                 Requests.Add(request);
+                Bodies.Add(request.Content?.ReadAsStringAsync().Result);
                 return Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(Reply(request.RequestUri.AbsolutePath)) });
             }
         }
@@ -60,6 +62,8 @@ namespace SmartPark.Tests
             Assert.True(state.SendOk && state.ServiceUpdateOk && state.ExitUpdateOk && state.CorrelationOk);
             Assert.Equal(new[] { "/DCL/SendClient", "/DCL/UpdateClient", "/DCL/UpdateClient", "/DCL/ClientCorrelations" }, register.Requests.Select(r => r.RequestUri.AbsolutePath));
             Assert.All(register.Requests, r => Assert.Equal("key", r.Headers.GetValues("ocp-apim-subscription-key").Single()));
+            // each document stands in its message's namespace, all of the same scheme
+            Assert.All(register.Bodies, b => Assert.StartsWith("http://www.aade.gr/myDATA/", System.Xml.Linq.XDocument.Parse(b).Root.Name.NamespaceName));
         }
 
         [Fact]

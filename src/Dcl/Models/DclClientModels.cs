@@ -5,14 +5,14 @@ namespace SmartPark.Dcl.Models
         /// <summary>
         /// Target namespace shared by every element of the update message.
         /// </summary>
-        public const string Dcrudt = "https://www.aade.gr/myDATA/dcrudt/v1.0";
+        public const string Dcrudt = "http://www.aade.gr/myDATA/dcrudt/v1.0";
         public const string Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
         /// <summary>
         /// A namespace followed by a schema file name, as xsi:schemaLocation expects.
         /// </summary>
         public const string DcrudtSchemaLocation =
-            "https://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
+            "http://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
     }
 
     /// <summary>

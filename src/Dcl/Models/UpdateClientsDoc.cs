@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace SmartPark.Dcl.Models
 {
     // NON-generated class used for serialization
-    [XmlRoot("UpdateClientDoc", Namespace = "https://www.aade.gr/myDATA/dcrudt/v1.0", IsNullable = false)]
+    [XmlRoot("UpdateClientDoc", Namespace = "http://www.aade.gr/myDATA/dcrudt/v1.0", IsNullable = false)]
     public class UpdateClientsDoc
     {
         /// <summary>
@@ -13,13 +13,13 @@ namespace SmartPark.Dcl.Models
         /// </summary>
         [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
         public string XsiSchemaLocation { get; set; } =
-            "https://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
+            "http://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
 
         /// <summary>
         /// The element namespace must match the root's, or the service sees updateClient in the
         /// wrong namespace.
         /// </summary>
-        [XmlElement("updateClient", Namespace = "https://www.aade.gr/myDATA/dcrudt/v1.0")]
+        [XmlElement("updateClient", Namespace = "http://www.aade.gr/myDATA/dcrudt/v1.0")]
         public UpdateClientType UpdateClient { get; set; } = new UpdateClientType();
     }
 }

@@ -13,7 +13,7 @@ namespace SmartPark.Dcl
         public static string SerializeUpdateClient(object doc)
         {
             var ns = new XmlSerializerNamespaces();
-            ns.Add("dcrudt", "http://www.aade.gr/myDATA/dcrudt/v1.0");
+            ns.Add("dcrudt", SmartPark.Dcl.Models.DclNamespaces.Dcrudt);
             ns.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
 
             var xs = new XmlSerializer(doc.GetType());

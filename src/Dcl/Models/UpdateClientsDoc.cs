@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace SmartPark.Dcl.Models
 {
     // NON-generated class used for serialization
-    [XmlRoot("UpdateClientDoc", Namespace = "http://www.aade.gr/myDATA/dcrudt/v1.0", IsNullable = false)]
+    [XmlRoot("UpdateClientDoc", Namespace = DclNamespaces.Dcrudt, IsNullable = false)]
     public class UpdateClientsDoc
     {
         /// <summary>
@@ -12,14 +12,13 @@ namespace SmartPark.Dcl.Models
         /// name.
         /// </summary>
         [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
-        public string XsiSchemaLocation { get; set; } =
-            "http://www.aade.gr/myDATA/dcrudt/v1.0 updateClient-v1.0.xsd";
+        public string XsiSchemaLocation { get; set; } = DclNamespaces.DcrudtSchemaLocation;
 
         /// <summary>
         /// The element namespace must match the root's, or the service sees updateClient in the
         /// wrong namespace.
         /// </summary>
-        [XmlElement("updateClient", Namespace = "http://www.aade.gr/myDATA/dcrudt/v1.0")]
+        [XmlElement("updateClient", Namespace = DclNamespaces.Dcrudt)]
         public UpdateClientType UpdateClient { get; set; } = new UpdateClientType();
     }
 }

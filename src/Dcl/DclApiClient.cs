@@ -124,11 +124,11 @@ namespace SmartPark.Dcl
         /// </summary>
         private void AddHeaders(HttpRequestMessage req)
         {
-            req.Headers.Remove("aade-user-id");
-            req.Headers.Remove("ocp-apim-subscription-key");
+            req.Headers.Remove(DclConstants.HeaderUserId);
+            req.Headers.Remove(DclConstants.HeaderSubKey);
 
-            req.Headers.Add("aade-user-id", _opt.AadeUserId);
-            req.Headers.Add("ocp-apim-subscription-key", _opt.SubscriptionKey);
+            req.Headers.Add(DclConstants.HeaderUserId, _opt.AadeUserId);
+            req.Headers.Add(DclConstants.HeaderSubKey, _opt.SubscriptionKey);
         }
 
         private static string SerializeUtf8(object obj)

@@ -20,11 +20,11 @@ namespace SmartPark.Dcl
         /// A null client or state is not rejected here; EnsureHaveDclId checks state from step 2
         /// on.
         /// </summary>
-        public DclParkingFlow4Steps(DclApiClient dcl, string entityVatNumber, int brach)
+        public DclParkingFlow4Steps(DclApiClient dcl, string entityVatNumber, int branch)
         {
             _dcl = dcl;
             _entityVatNumber = entityVatNumber;
-            _branch = brach;
+            _branch = branch;
         }
 
         public async Task Step1_SendClientAsync( ParkingDclState state,string plate,string plateCountry)
@@ -42,7 +42,7 @@ namespace SmartPark.Dcl
                     EntityVatNumber = _entityVatNumber,
                     Branch = _branch,
 
-                    ClientServiceType = 2, // Service rendering
+                    ClientServiceType = (int)ClientServiceType.ParkingCarWash,
                     UseCase = new ServiceType
                     {
                         ParkingCarWash = new ParkingCarWashType
@@ -80,7 +80,7 @@ namespace SmartPark.Dcl
                 UpdateClient = new UpdateClientType
                 {
                     InitialDclId = state.DclId.Value,
-                    ClientService = 2,
+                    ClientService = (int)ClientServiceType.ParkingCarWash,
 
                     ProvidedServiceCategory = (int)category,
                     InvoiceKind = 3, // Fee(non-electronic invoice)
@@ -95,10 +95,7 @@ namespace SmartPark.Dcl
             if (!res.IsBusinessSuccess) throw Fail(state, "UpdateClient(Service)", res);
 
             state.ServiceUpdateOk = true;
-            // The ternary is always true here because a failure already threw above.
-            state.ServiceUpdateDclId = res.IsBusinessSuccess
-                ? res.Payload.Response.FirstOrDefault()?.UpdatedClientDclID
-                : null;
+            state.ServiceUpdateDclId = res.Payload.Response.FirstOrDefault()?.UpdatedClientDclID;
             state.LastDclError = null;
         }
 
@@ -115,9 +112,9 @@ namespace SmartPark.Dcl
                 UpdateClient = new UpdateClientType
                 {
                     InitialDclId = state.DclId.Value,
-                    ClientService = 2,
+                    ClientService = (int)ClientServiceType.ParkingCarWash,
 
-                    ProvidedServiceCategory = 7,
+                    ProvidedServiceCategory = (int)ProvidedServiceCategory.PriceList,
                     InvoiceKind = 3,             // Fee(non-electronic invoice)
                     EntryCompletion = true       // exit kind of termination
                 }
@@ -127,9 +124,7 @@ namespace SmartPark.Dcl
             if (!res.IsBusinessSuccess) throw Fail(state, "UpdateClient(Exit)", res);
 
             state.ExitUpdateOk = true;
-            state.ExitUpdateDclId = res.IsBusinessSuccess
-                ? res.Payload.Response.FirstOrDefault()?.UpdatedClientDclID
-                : null;
+            state.ExitUpdateDclId = res.Payload.Response.FirstOrDefault()?.UpdatedClientDclID;
             state.LastDclError = null;
         }
 
@@ -166,9 +161,7 @@ namespace SmartPark.Dcl
             if (!res.IsBusinessSuccess) throw Fail(state, "ClientCorrelations(FIM)", res);
 
             state.CorrelationOk = true;
-            state.CorrelationDclId = res.IsBusinessSuccess
-                ? res.Payload.Response.FirstOrDefault()?.ClientCorrelationID
-                : null;
+            state.CorrelationDclId = res.Payload.Response.FirstOrDefault()?.ClientCorrelationID;
             state.LastDclError = null;
         }
 

@@ -1,3 +1,4 @@
+using SmartPark.Dcl.Models;
 using SmartPark.Heplers;
 using System.Text;
 using System.Xml;
@@ -13,8 +14,8 @@ namespace SmartPark.Dcl
         public static string SerializeUpdateClient(object doc)
         {
             var ns = new XmlSerializerNamespaces();
-            ns.Add("dcrudt", SmartPark.Dcl.Models.DclNamespaces.Dcrudt);
-            ns.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+            ns.Add("dcrudt", DclNamespaces.Dcrudt);
+            ns.Add("xsi", DclNamespaces.Xsi);
 
             var xs = new XmlSerializer(doc.GetType());
 

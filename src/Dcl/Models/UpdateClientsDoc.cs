@@ -11,7 +11,7 @@ namespace SmartPark.Dcl.Models
         /// Written as xsi:schemaLocation, pointing the schema namespace at the update XSD file
         /// name.
         /// </summary>
-        [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
+        [XmlAttribute("schemaLocation", Namespace = DclNamespaces.Xsi)]
         public string XsiSchemaLocation { get; set; } = DclNamespaces.DcrudtSchemaLocation;
 
         /// <summary>

@@ -68,9 +68,8 @@ namespace SmartPark.Services
                             Byte[] chunk = new Byte[8192];
                             bool complete = true;
                             int total = 0;
-                            int size = imageLength;
-                            int dataleft = size;
-                            while (total < size)
+                            int dataleft = imageLength;
+                            while (total < imageLength)
                             {
                                 int recv = client.Client.Receive(chunk, 0, Math.Min(chunk.Length, dataleft), SocketFlags.None);
                                 if (recv == 0)
@@ -102,23 +101,23 @@ namespace SmartPark.Services
                                 break;
                             case "parking":
                                 {
-                                    string parkAsJson = Encoding.UTF8.GetString(imageData);
+                                    string parkingMessage = Encoding.UTF8.GetString(imageData);
 
-                                    string ParkinngLotId = string.Empty;
-                                    string PLate = string.Empty;
+                                    string ParkingLotId = string.Empty;
+                                    string Plate = string.Empty;
                                     string LogID = string.Empty;
 
-                                    if (parkAsJson.Contains("|"))
+                                    if (parkingMessage.Contains("|"))
                                     {
-                                        var tmp = parkAsJson.Split('|');
-                                        if (tmp[0] != null) { ParkinngLotId = tmp[0]; }
-                                        if (tmp.Length > 1 && tmp[1] != null) { PLate = tmp[1]; }
-                                        if (tmp.Length > 2 && tmp[2] != null) { LogID = tmp[2]; }
+                                        var values = parkingMessage.Split('|');
+                                        if (values[0] != null) { ParkingLotId = values[0]; }
+                                        if (values.Length > 1 && values[1] != null) { Plate = values[1]; }
+                                        if (values.Length > 2 && values[2] != null) { LogID = values[2]; }
 
                                     }
                                     client.Client.Send(Encoding.UTF8.GetBytes("OK"));
 
-                                    ParkingLotReceived?.Invoke(this, new TcpServerEvenrArgs(ParkinngLotId, PLate, LogID));
+                                    ParkingLotReceived?.Invoke(this, new TcpServerEvenrArgs(ParkingLotId, Plate, LogID));
 
                                 }
                                 break;
@@ -171,7 +170,7 @@ namespace SmartPark.Services
                 System.IO.MemoryStream streamBitmap = new System.IO.MemoryStream(bitmapData);
                 streamBitmap.Position = 0;
                 // a copy, since a bitmap read from a stream needs that stream open for as long as it lives
-                using (Image streamImage = Bitmap.FromStream((System.IO.Stream)streamBitmap))
+                using (Image streamImage = Bitmap.FromStream(streamBitmap))
                     image = new Bitmap(streamImage);
                 streamBitmap.Close();
                 streamBitmap = null;

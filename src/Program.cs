@@ -40,9 +40,7 @@ namespace SmartPark
             ReportCrash reportCrash = new ReportCrash("crash-reports@example.com");
             reportCrash.DeveloperMessage = developerMessage;
             reportCrash.CaptureScreen = true;
-            // The ApplicationID is built from a parsed GUID string and passed through Guid again,
-            // yielding the same value.
-            reportCrash.DoctorDumpSettings = new DoctorDumpSettings { ApplicationID = new Guid(Guid.Parse("00000000-0000-0000-0000-000000000000").ToString()) };
+            reportCrash.DoctorDumpSettings = new DoctorDumpSettings { ApplicationID = Guid.Parse("00000000-0000-0000-0000-000000000000") };
             // Sends without showing a dialog; the screenshot from CaptureScreen goes with the
             // report.
             reportCrash.SendSilently(exception);

@@ -133,10 +133,9 @@ namespace SmartPark
             {
                 Settings mySettings = Settings.Load();
 
-                string sqlConnectionString = string.Format(
+                return string.Format(
                   "Server={0}; Database={1}; User ID={2}; Password={3};",
                     mySettings.Server, mySettings.Database, mySettings.UserID, mySettings.Password);
-                return sqlConnectionString;
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;

@@ -30,8 +30,7 @@ namespace SmartPark
             Models.User user = null;
             try
             {
-                var UserId = 0;
-                UserId = Convert.ToInt32(usersGridControl.GetCell(usersGridControl.ActiveRow.FullIndex, 0).Value);
+                var UserId = Convert.ToInt32(usersGridControl.GetCell(usersGridControl.ActiveRow.FullIndex, 0).Value);
                 if (UserId == 0) return null;
                 user = _dbService.Users.Where(a => a.ID == UserId).FirstOrDefault();
             }

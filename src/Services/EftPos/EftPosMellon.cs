@@ -50,7 +50,7 @@ namespace SmartPark.Services.EftPos
 
             IntPtr requestPointer = request.ToIntPtr();
             IntPtr responsePointer = response.ToIntPtr();
-            bool result = echo(requestPointer, responsePointer);
+            echo(requestPointer, responsePointer);
             // false here because both buffers are released explicitly below, after the copy has
             // been taken.
             response = responsePointer.ToEchoResponse(false);
